@@ -186,6 +186,7 @@ public class GameController : MonoBehaviour {
             RatingManager.ins.wyswietlaj = Convert.ToBoolean(PlayerPrefs.GetInt("ocena"));
             string jezykActive = PlayerPrefs.GetString("ustJezyk");
             int pokazCzyWiesz = PlayerPrefs.GetInt("pokazCzyWiesz");
+            pokazujCzyWiesz = Convert.ToBoolean(pokazCzyWiesz);
 
             // Ustawienia graficzne przelacznikow
             Sprite przeOn = GameArchitecture.ins.ikonkaOn;
