@@ -60,14 +60,18 @@ namespace Host
                     case "pinch": Pinch(new Vector2(N(w[1]), N(w[2])), N(w[3]), N(w[4])); break;
                     case "drag": Drag(Named(w[1]), new Vector2(N(w[2]), N(w[3]))); break;
                     case "slider": Engine.Frame(() => Named(w[1]).GetComponent<Slider>().value = N(w[2])); break;
-                    case "toggle": Engine.Frame(() => { Toggle t = Named(w[1]).GetComponent<Toggle>(); t.isOn = !t.isOn; }); break;
+                    case "toggle": Engine.Frame(() => { Toggle t = Named(w[1], true).GetComponent<Toggle>(); t.isOn = !t.isOn; }); break;
                     case "key" when w.Length == 2 && w[1] == "escape": Engine.Frame(() => Input.Set(true)); break;
                     case "wait": Wait(N(w[1])); break;
                     case "quit": quitTyped = true; break;
                     default: Engine.Print("unknown command: " + line.Trim()); break;
                 }
             }
-            catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException)
+            catch (ArgumentException e)
+            {
+                Engine.Print(e.Message);
+            }
+            catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
             {
                 Engine.Print("bad command: " + line.Trim() + " (see README)");
             }
@@ -94,11 +98,10 @@ namespace Host
         static IEnumerable<GameObject> Scene() =>
             Engine.objects.Where(o => o.transform.parent == null).ToArray().SelectMany(Tree);
 
-        /// <summary>The first active object of that name; failing that (a hidden toggle), any.</summary>
-        static GameObject Named(string name) =>
-            Scene().FirstOrDefault(o => o.name == name && o.activeInHierarchy)
-            ?? Scene().FirstOrDefault(o => o.name == name)
-            ?? throw new ArgumentException("no object " + name);
+        /// <summary>The first active object of that name; failing that, with orHidden (the win panel's hidden toggle), any.</summary>
+        static GameObject Named(string name, bool orHidden = false) =>
+            Scene().FirstOrDefault(o => o.name == name && (o.activeInHierarchy || orHidden))
+            ?? throw new ArgumentException("no active object " + name);
 
         static bool Tappable(GameObject go) => go.GetComponent<Button>() != null || go.GetComponent<PointerEvents>() != null;
 

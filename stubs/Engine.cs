@@ -100,6 +100,7 @@ namespace StandIn
             routines.Clear();
             invokes.Clear();
             SceneIndex = index;
+            focusSent = false;
             holding = true;
             try { builders[index](); } finally { holding = false; }
             foreach (GameObject go in objects.ToArray())
