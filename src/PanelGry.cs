@@ -71,6 +71,7 @@ public class PanelGry : MonoBehaviour
     public void WznowOdliczanie()
     {
         uruchomTimer = true;
+        pauza = false;
     }
 
     private void UsunOdpowiedzi()

@@ -87,7 +87,7 @@ public class SettingsDelete : MonoBehaviour {
         // The same wipe without the hold. In memory only the level buttons are reset here.
         PlayerPrefs.DeleteAll();
         // RESETOWANIE OCEN POZIOMÓW
-        LevelButton[] przyciski = panelPoziomow.GetComponentsInChildren<LevelButton>(true);
+        LevelButton[] przyciski = GameArchitecture.ins.panelPoziomow.GetComponentsInChildren<LevelButton>(true);
         foreach (LevelButton p in przyciski) { p.zaliczony = false; p.aktywny = false; p.punkty = 0; }
 
         Handheld.Vibrate();
