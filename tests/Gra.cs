@@ -81,6 +81,7 @@ namespace Tests
         {
             Session.End();
             File.Delete(PrefsFile);
+            Assert.DoesNotContain("Exception:", Output);
         }
     }
 }
