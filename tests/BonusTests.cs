@@ -51,8 +51,7 @@ namespace Tests
         {
             using var gra = new Gra(Gra.Postep(16));
             gra.Run("tap tekstNowaGra", "tap poziom017");
-            gra.Run(Gra.Trafienia(17));
-            string win = gra.Run("wait 3");
+                        string win = gra.Wygraj(17);
             Assert.Contains("AdMob banner: hidden", win);
             Assert.True(A.panelPrezent.activeSelf);
 
@@ -139,11 +138,9 @@ namespace Tests
             Assert.Contains("AdMob banner: shown", next);
             Assert.Contains("AdMob banner: hidden", gra.Run("key escape"));
             gra.Run("tap poziom002");
-            gra.Run(Gra.Trafienia(2));
-            Assert.DoesNotContain("interstitial: shown", gra.Run("wait 3"));
+                        Assert.DoesNotContain("interstitial: shown", gra.Wygraj(2));
             gra.Run("tap btnPoziomy", "tap poziom003");
-            gra.Run(Gra.Trafienia(3));
-            Assert.Contains("AdMob interstitial: shown", gra.Run("wait 3"));
+                        Assert.Contains("AdMob interstitial: shown", gra.Wygraj(3));
 
             string Pelnoekranowa(int poziom) => gra.Wywolaj(() =>
             {
@@ -175,8 +172,7 @@ namespace Tests
             gra.Run("wait 0.1");
             Assert.True(G.bonusReklZalad);
             Assert.Contains("Unity Ads banner: shown (malyBaner)", gra.Run("tap tekstNowaGra", "tap poziom003", "wait 0.1"));
-            gra.Run(Gra.Trafienia(3));
-            string win = gra.Run("wait 3");
+                        string win = gra.Wygraj(3);
             Assert.Contains("Unity Ads banner: hidden", win);
             Assert.Contains("Unity Ads: video shown", win);
 
@@ -203,8 +199,7 @@ namespace Tests
             gra.Run("wait 1.1");
 
             gra.Run("tap tekstNowaGra", "tap poziom002");
-            gra.Run(Gra.Trafienia(2));
-            gra.Run("wait 3");
+            gra.Wygraj(2);
             Assert.Contains("share sheet", gra.Run("tap btnShareWygrana"));
             gra.Run("wait 1.1", "tap btnPowtorz");
             for (int i = 0; i < 5; i++) gra.Run("tap 540 1200", "wait 1.1");

@@ -50,6 +50,9 @@ namespace Tests
 
         public static string[] Trafienia(int poziom) => Enumerable.Range(0, 5).Select(i => Trafienie(poziom, i)).ToArray();
 
+        /// <summary>Finds the five differences of the open level, waits 3 s, then runs the commands after.</summary>
+        public string Wygraj(int poziom, params string[] potem) => Run(Trafienia(poziom).Append("wait 3").Concat(potem).ToArray());
+
         /// <summary>What the action printed.</summary>
         public string Wywolaj(Action action)
         {

@@ -261,38 +261,25 @@ namespace Tests
         {
             using var gra = new Gra(Gra.Postep(1));
             gra.Run("tap btnUstawienia", "tap btnPL", "tap btnZamknijUstawienia", "tap tekstNowaGra", "tap poziom002");
-            gra.Run(Gra.Trafienia(2));
-            gra.Run("wait 3", "tap btnDalej");
+            gra.Wygraj(2, "tap btnDalej");
             Assert.True(A.skrytptCzyWieszZe.gameObject.activeSelf);
             Assert.Equal(LanguageManger.ins.ciekawostkiPL[0], A.tekstCiekawostki.text);
             gra.Run("tap tekstDalej");
             Assert.Equal(3, G.aktywnyPoziom.poziom);
             Assert.True(A.panelGry.activeSelf);
 
-            gra.Run(Gra.Trafienia(3));
-            gra.Run("wait 3", "tap btnDalej");
+            gra.Wygraj(3, "tap btnDalej");
             Assert.False(A.skrytptCzyWieszZe.gameObject.activeSelf);
             Assert.Equal(4, G.aktywnyPoziom.poziom);
         }
 
         [Fact]
-        public void SavedChoiceNotToShowFactsIsHonoured()
-        {
-            using var gra = new Gra(Gra.Postep(1, "pokazCzyWiesz = 0\n"));
-            gra.Run("tap tekstNowaGra", "tap poziom002");
-            gra.Run(Gra.Trafienia(2));
-            gra.Run("wait 3", "tap btnDalej");
-            Assert.False(A.skrytptCzyWieszZe.gameObject.activeSelf);
-            Assert.Equal(3, G.aktywnyPoziom.poziom);
-        }
-
-        [Fact]
-        public void StartingLevel21MovesTheCarouselOn()
+        public void SavedChoiceNotToShowFactsGoesStraightOn_StartingLevel21MovesTheCarouselOn()
         {
             using var gra = new Gra(Gra.Postep(19, "pokazCzyWiesz = 0\n"));
             gra.Run("tap tekstNowaGra", "tap poziom020");
-            gra.Run(Gra.Trafienia(20));
-            gra.Run("wait 3", "tap btnDalej");
+            gra.Wygraj(20, "tap btnDalej");
+            Assert.False(A.skrytptCzyWieszZe.gameObject.activeSelf);
             Assert.Equal(21, G.aktywnyPoziom.poziom);
             Assert.Equal(1, A.animatorKaruzeli.GetInteger("poziom"));
         }
@@ -303,8 +290,7 @@ namespace Tests
             using (var gra = new Gra(Gra.Postep(99, "pokazCzyWiesz = 0\n")))
             {
                 gra.Run("tap tekstNowaGra", "tap poziom100");
-                gra.Run(Gra.Trafienia(100));
-                gra.Run("wait 3");
+                gra.Wygraj(100);
                 Assert.Contains("play clipFanfary", gra.Run("tap btnDalej"));
                 Assert.True(A.panelZakoczenie.activeSelf);
                 gra.Run("wait 4");

@@ -172,8 +172,7 @@ namespace Tests
         {
             using var gra = new Gra(Gra.Postep(1));
             gra.Run("tap tekstNowaGra", "tap poziom002");
-            gra.Run(Gra.Trafienia(2));
-            gra.Run("wait 3", "tap btnDalej");
+            gra.Wygraj(2, "tap btnDalej");
             Assert.True(A.skrytptCzyWieszZe.gameObject.activeSelf);
             gra.Run("key escape");
             Assert.False(A.skrytptCzyWieszZe.gameObject.activeSelf);
@@ -209,8 +208,7 @@ namespace Tests
             using (var gra = new Gra(Gra.Postep(1)))
             {
                 gra.Run("tap tekstNowaGra", "tap poziom002");
-                gra.Run(Gra.Trafienia(2));
-                gra.Run("wait 3", "tap btnPoziomy", "key escape");
+                gra.Wygraj(2, "tap btnPoziomy", "key escape");
                 string quit = gra.Run("tap btnWyjdz", "tap btnTak");
                 Assert.Contains("Application.Quit", quit);
                 Assert.False(A.panelOceny.activeSelf);
@@ -226,17 +224,14 @@ namespace Tests
         {
             using var gra = new Gra(Gra.Postep(4, "ocena = 1\n"));
             gra.Run("tap tekstNowaGra", "tap poziom005");
-            gra.Run(Gra.Trafienia(5));
-            gra.Run("wait 3");
+            gra.Wygraj(5);
             Assert.True(A.panelOceny.activeSelf);
             gra.Run("tap tekstPrzypomij", "tap btnDalej");
-            gra.Run(Gra.Trafienia(6));
-            gra.Run("wait 3");
+            gra.Wygraj(6);
             Assert.False(A.panelOceny.activeSelf);
 
             gra.Run("tap btnPoziomy", "tap poziom005");
-            gra.Run(Gra.Trafienia(5));
-            gra.Run("wait 3");
+            gra.Wygraj(5);
             Assert.True(A.panelOceny.activeSelf);
         }
 
