@@ -121,8 +121,9 @@ namespace StandIn
             Input.Set();
             Safe(input);
 
-            foreach (Component c in Hierarchy().ToArray()) StartIfDue(c);
-            foreach (Component c in Hierarchy().ToArray())
+            List<Component> active = Hierarchy();
+            foreach (Component c in active) StartIfDue(c);
+            foreach (Component c in active)
             {
                 if (!Alive(c)) continue;
                 StartIfDue(c);
