@@ -1,7 +1,6 @@
 // The host: a console program standing in for the engine's player. It loads the loader scene and
 // the game scene, then reads one command a line from standard input until `quit` or its end.
 using System;
-using System.IO;
 
 namespace Host
 {

@@ -80,7 +80,8 @@ namespace StandIn
             try { return make(); } finally { makingAssets = false; }
         }
 
-        public static void Later(Action action, int frames = 1) => later.Add((Frames + frames, action));
+        /// <summary>Runs the action on the next frame (a load or an ad finishing).</summary>
+        public static void Later(Action action) => later.Add((Frames + 1, action));
 
         internal static AsyncOperation LoadSceneAsync(int index)
         {
