@@ -26,6 +26,8 @@ namespace StandIn
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static bool makingAssets;
         static bool holding;
+        /// <summary>True while the host builds a scene or a prefab: values set then are the Inspector's.</summary>
+        internal static bool Building => holding || makingAssets;
         static bool focusSent;
         static readonly Dictionary<int, Action> builders = new Dictionary<int, Action>();
         static readonly List<Routine> routines = new List<Routine>();
@@ -120,11 +122,12 @@ namespace StandIn
             Frames++;
             Time.time = (float)(Frames / 30.0);
             Input.Set();
+            // Input is dispatched inside the update pass: what it enables starts now, updates next frame.
+            List<Component> updating = Hierarchy();
             Safe(input);
 
-            List<Component> active = Hierarchy();
-            foreach (Component c in active) StartIfDue(c);
-            foreach (Component c in active)
+            foreach (Component c in input == null ? updating : Hierarchy()) StartIfDue(c);
+            foreach (Component c in updating)
             {
                 if (!Alive(c)) continue;
                 StartIfDue(c);

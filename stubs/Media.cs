@@ -100,25 +100,35 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Parameters, and a list of states with durations that the scene gives it. It restarts on
-    /// OnEnable, moves on as simulated time passes and rests on the last state.
+    /// Parameters, and a list of states with durations that the scene gives it. The parameter
+    /// values set while the scene is built are its controller's defaults: on every OnEnable the
+    /// parameters return to them and the state restarts. It moves on as simulated time passes and
+    /// rests on the last state.
     /// </summary>
     public class Animator : Behaviour
     {
         internal Dictionary<string, object> parameters = new Dictionary<string, object>();
+        Dictionary<string, object> defaults = new Dictionary<string, object>();
         internal List<(string name, float seconds)> states = new List<(string, float)>();
         int state;
         float stateTime;
 
-        public void SetInteger(string name, int value) => parameters[name] = value;
+        public void SetInteger(string name, int value) => Set(name, value);
         public int GetInteger(string name) => parameters.TryGetValue(name, out object v) && v is int i ? i : 0;
-        public void SetBool(string name, bool value) => parameters[name] = value;
+        public void SetBool(string name, bool value) => Set(name, value);
         public bool GetBool(string name) => parameters.TryGetValue(name, out object v) && v is bool b && b;
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo(states.Count > 0 ? states[state].name : "");
         internal string stateName => states.Count > 0 ? states[state].name : null;
 
+        void Set(string name, object value)
+        {
+            parameters[name] = value;
+            if (Engine.Building) defaults[name] = value;
+        }
+
         void OnEnable()
         {
+            parameters = new Dictionary<string, object>(defaults);
             state = 0;
             stateTime = 0;
         }

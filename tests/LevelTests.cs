@@ -232,7 +232,7 @@ namespace Tests
         public void FilmLevelPlaysItsFilmOnceTheFiveAreFound_ItsEndOpensTheWinPanel_ExitDuringTheFilmEndsItTheSameWay()
         {
             using var gra = new Gra(Gra.Postep(3));
-            Assert.Contains("video: pause film0 at frame 1", gra.Run("tap tekstNowaGra", "tap poziom001"));
+            Assert.Contains("video: pause film0 at frame 0", gra.Run("tap tekstNowaGra", "tap poziom001"));
             gra.Run(Gra.Trafienia(1));
             string film = gra.Run("wait 0.6");
             Assert.Contains("video: play film0", film);
@@ -271,6 +271,30 @@ namespace Tests
             gra.Wygraj(3, "tap btnDalej");
             Assert.False(A.skrytptCzyWieszZe.gameObject.activeSelf);
             Assert.Equal(4, G.aktywnyPoziom.poziom);
+        }
+
+        [Fact]
+        public void ReopeningTheLevelListLeavesTheCarouselOnItsFirstPage_ASwipeStillMovesItOnePage()
+        {
+            using var gra = new Gra(Gra.Postep(0));
+            gra.Run("tap tekstNowaGra", "tap btnZamknijPoziomy", "tap tekstNowaGra");
+            Assert.Equal(0, A.animatorKaruzeli.GetInteger("poziom"));
+            gra.Run("swipe 900 1000 200 1000");
+            Assert.Equal(1, A.animatorKaruzeli.GetInteger("poziom"));
+        }
+
+        [Fact]
+        public void TheNextLevelStartsWithItsFiveTicksOff_AFindTurnsTheFirstOn()
+        {
+            using var gra = new Gra(Gra.Postep(2));
+            gra.Run("tap tekstNowaGra", "tap poziom003");
+            gra.Wygraj(3, "tap btnDalej");
+            Assert.Equal(4, G.aktywnyPoziom.poziom);
+            Animator[] ticks = { A.odpCheck1, A.odpCheck2, A.odpCheck3, A.odpCheck4, A.odpCheck5 };
+            Assert.All(ticks, t => Assert.False(t.GetBool("ok")));
+            gra.Run(Gra.Trafienie(4, 0));
+            Assert.True(A.odpCheck1.GetBool("ok"));
+            Assert.False(A.odpCheck2.GetBool("ok"));
         }
 
         [Fact]
