@@ -96,7 +96,7 @@ namespace Host
         }
 
         static IEnumerable<GameObject> Scene() =>
-            Engine.objects.Where(o => o.transform.parent == null).ToArray().SelectMany(Tree);
+            Engine.Roots().SelectMany(Tree);
 
         /// <summary>The first active object of that name; failing that, with orHidden (the win panel's hidden toggle), any.</summary>
         static GameObject Named(string name, bool orHidden = false) =>
@@ -204,7 +204,7 @@ namespace Host
 
         void Show()
         {
-            foreach (GameObject root in Engine.objects.Where(o => o.transform.parent == null).ToArray()) Show(root, 0);
+            foreach (GameObject root in Engine.Roots()) Show(root, 0);
         }
 
         static void Show(GameObject go, int depth)

@@ -95,7 +95,7 @@ namespace StandIn
         /// <summary>Destroys the current scene, builds the new one with the lifecycle held, then wakes it.</summary>
         public static void LoadScene(int index)
         {
-            foreach (GameObject go in objects.Where(o => o.transform.parent == null).ToArray())
+            foreach (GameObject go in Roots())
             {
                 DestroyNow(go);
             }
@@ -193,11 +193,14 @@ namespace StandIn
             PlayerPrefs.Save();
         }
 
+        /// <summary>The scene's root objects in creation order.</summary>
+        internal static GameObject[] Roots() => objects.Where(o => o.transform.parent == null).ToArray();
+
         // Active components in hierarchy order: roots in creation order, children in order.
         static List<Component> Hierarchy()
         {
             var list = new List<Component>();
-            foreach (GameObject go in objects.Where(o => o.transform.parent == null).ToArray()) Walk(go, list);
+            foreach (GameObject go in Roots()) Walk(go, list);
             return list;
         }
 

@@ -117,7 +117,7 @@ namespace UnityEngine
         public int GetInteger(string name) => parameters.TryGetValue(name, out object v) && v is int i ? i : 0;
         public void SetBool(string name, bool value) => Set(name, value);
         public bool GetBool(string name) => parameters.TryGetValue(name, out object v) && v is bool b && b;
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo(states.Count > 0 ? states[state].name : "");
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo(stateName ?? "");
         internal string stateName => states.Count > 0 ? states[state].name : null;
 
         void Set(string name, object value)
