@@ -156,8 +156,8 @@ public class AdMobManagaer : MonoBehaviour
             {
                 if (reklamaPelnoekranowa != null)
                 {
-                    // Adds one more handler on every such call, so repeated calls make a failed
-                    // load reload several times.
+                    // Removed first, so repeated calls keep a single reload handler.
+                    reklamaPelnoekranowa.OnAdFailedToLoad -= PrzeladujReklamePelnoekranowa;
                     reklamaPelnoekranowa.OnAdFailedToLoad += PrzeladujReklamePelnoekranowa;
                 }
                 else
@@ -179,6 +179,10 @@ public class AdMobManagaer : MonoBehaviour
 
     void WczytajReklamePelnoekranowa()
     {
+        if (reklamaPelnoekranowa != null)
+        {
+            reklamaPelnoekranowa.Destroy();
+        }
         reklamaPelnoekranowa = new InterstitialAd (idReklamaPelnoekranowa);
 
         AdRequest request = new AdRequest.Builder().Build();
@@ -221,8 +225,8 @@ public class AdMobManagaer : MonoBehaviour
 
     public void HandleOnAdFailedToLoad(object sender, AdFailedToLoadEventArgs args)
     {
-        // Retries right away after a failed load, with no delay or limit.
-        LadujReklameZnagroda();
+        // Retries after a pause, so a device that stays offline does not ask again at once.
+        Invoke("LadujReklameZnagroda", 30);
     }
 
     public void HandleOnAdOpening(object sender, System.EventArgs args)

@@ -93,19 +93,22 @@ public class AudioManager : MonoBehaviour {
         }
     }
 
-    /// <summary>
-    /// Fanfary and Klikniecie skip the ustSfx check, so they play even when effects are off.
-    /// </summary>
     public void Fanfary()
     {
-        playerSfx.clip = clipFanfary;
-        playerSfx.Play();
+        if (GameController.ins.ustSfx == 1)
+        {
+            playerSfx.clip = clipFanfary;
+            playerSfx.Play();
+        }
     }
 
     public void Klikniecie()
     {
-        playerSfx.clip = clipClick;
-        playerSfx.Play();
+        if (GameController.ins.ustSfx == 1)
+        {
+            playerSfx.clip = clipClick;
+            playerSfx.Play();
+        }
     }
 
     public void MuzykaWtle(bool graj)

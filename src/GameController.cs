@@ -675,8 +675,8 @@ public class GameController : MonoBehaviour {
     public void PokazPodpowiedz() {
 
         // Hints follow the same lock as wrong taps, so a hint cannot be taken while a mark or an
-        // eye is still animating.
-        if(moznaZaznaczac == true) {
+        // eye is still animating, nor once all five answers are found.
+        if(moznaZaznaczac == true && podprawnychOdpowiedzi < 5) {
             ZoomManager.ins.ResetujSkale(true);
             // Powiekszenie straty punktow co do uzyciu podpowiedzi oraz zwiekszenie ilosc wykorzystanych podpowiedzi od poczatku rozgrywki  
             zmniejszeniaPunktow = zmniejszeniaPunktow + 10;

@@ -344,8 +344,8 @@ public class LanguageManger : MonoBehaviour
    /// <summary>
    /// Points each label at the title or body font for the given code. Only "RU" is checked; "EN",
    /// "GER", "PL" and any unknown string all get the EU fonts. The labels are split by style, not
-   /// by screen. The settings, trivia, HUD and quit-confirm labels take the body font, and the
-   /// menu, pause and rating labels take the title font.
+   /// by screen. The settings, trivia, HUD, quit-confirm and bonus labels take the body font, and
+   /// the menu, pause, rating and bonus-title labels take the title font.
    /// </summary>
    private void PrzypiszFonty(string jezyk) {
 
@@ -373,6 +373,7 @@ public class LanguageManger : MonoBehaviour
         GameArchitecture.ins.tekstOcenTeraz.font = tytul;
         GameArchitecture.ins.tekstPrzypomij.font = tytul;
         GameArchitecture.ins.tekstNieDzieki.font = tytul;
+        GameArchitecture.ins.tekstBonusLevel.font = tytul;
 
        
         //TEKST
@@ -396,6 +397,11 @@ public class LanguageManger : MonoBehaviour
         GameArchitecture.ins.tekstPrzegrales.font = tekst;
 
         GameArchitecture.ins.tekstPotwierdz1.font = tekst;
+
+        GameArchitecture.ins.tekstZobaczReklame.font = tekst;
+        GameArchitecture.ins.tekstGdzieOnJest.font = tekst;
+        GameArchitecture.ins.tekstKrokCzesc.font = tekst;
+        GameArchitecture.ins.tekstKrokZnajdz.font = tekst;
 
     }
 
@@ -474,10 +480,10 @@ public class LanguageManger : MonoBehaviour
         ciekawostkiRU[5] = "Самая большая страна в мире - Россия. Площадь России почти вдвое больше, чем второй по величине страны – Канады.";
         ciekawostkiRU[6] = "Диаметр Солнца составляет 1 392 000 км., что  в 109! раз больше диаметра земного шара.";
         ciekawostkiRU[7] = "Самая быстрая птица - Сапсан. В стремительном пикирующем полёте он способен развивать скорость 350 км/ч. Это максимальная скорость Apache Boeing AH64.";
-        ciekawostkiRU[8] = "У нильского крокодила самая большая сила  сжатия челюстей. Сила сжатия его челюстей составляет 2,2 т/см<sop>2</sop>";
+        ciekawostkiRU[8] = "У нильского крокодила самая большая сила  сжатия челюстей. Сила сжатия его челюстей составляет 2,2 т/см<sup>2</sup>";
         ciekawostkiRU[9] = "Кажется, что медведь двигается медленно, но он может бежать со скоростью 65 км/ч, быстрее чем лошадь галопом.";
         ciekawostkiRU[10] = "Самая быстрая теннисная подача принадлежит Иво Карловичу. Он был способен послать мяч со скоростью 251 км/ч.";
-        ciekawostkiRU[11] = "Самая низкая температура на Земле была зафиксирована в 1983 году в Анатарктиде, на станции Восток и составляла -89,2<sop>o</sop>С.";
+        ciekawostkiRU[11] = "Самая низкая температура на Земле была зафиксирована в 1983 году в Анатарктиде, на станции Восток и составляла -89,2<sup>o</sup>С.";
         ciekawostkiRU[12] = "Самый дорогой химический элемент – Калифо́рний 252. Его используют в медицине и для скрининга реакторов. Цена: 27 млн.$/гр.";
         ciekawostkiRU[13] = "Самое медленное животное в мире - ленивец. Он спит 15-20 часов в день. Скорость движения составляет около 0,24 км/ч.";
         ciekawostkiRU[14] = "Самое длинное слово в немецком языке состоит из 63 букв - R i n d f l e i s c h e t i k e t t i e r u n g s ü b e r w a c h u n g s a u f g a b e n ü b e r t r a g u n g s g e s e t z";
@@ -510,7 +516,7 @@ public class LanguageManger : MonoBehaviour
         ciekawostkiRU[41] = "Африка – самый жаркий континент в мире. Несмотря на этот факт, существует популяция пингвинов, насчитывающая 55 тысяч особей.";
         ciekawostkiRU[42] = "Зимбабве является африканской страной, где инфляция достигла 79,6 млрд. % в 2008 году. После этого события Всемирный Банк заявил, что нет смысла продолжать его контролировать.";
         ciekawostkiRU[43] = "Кукла Барби – самая известная кукла в мире. В магазинах по всему миру одна кукла продается каждые 3 секунды.";
-        ciekawostkiRU[44] = "Температура ядра Солнца составляет 12 миллионов <sop>o</sop>C, а его масса составляет 99,86% массы всей солнечной системы.";
+        ciekawostkiRU[44] = "Температура ядра Солнца составляет 12 миллионов <sup>o</sup>C, а его масса составляет 99,86% массы всей солнечной системы.";
         ciekawostkiRU[45] = "Один грамм человеческой ДНК хранит столько информации, сколько 6000 миллиардов компакт-дисков.";
         ciekawostkiRU[46] = "На шее человека столько же шейных позвонков, сколько на шее жирафа. У жирафов они просто длиннее.";
         ciekawostkiRU[47] = "Длина самого большого бассейна  в мире – 1013 м. Бассейн находится на курорте Сан-Альфонсо-дель-Мар в Чили. Его площадь составляет 8 га.";

@@ -192,9 +192,9 @@ public class PanelBonus : MonoBehaviour
 
         sekundy.gameObject.SetActive(false);
 
-        // Only a real timeout reaches zero; a found or wrong answer clears odliczaj first and
-        // leaves time above zero.
-        if (czasPozostaly == 0)
+        // Only a real timeout takes this path; a found or wrong answer clears odliczaj first, even
+        // when it comes in the last second.
+        if (czasPozostaly == 0 && odliczaj)
         {
             Destroy(odpOK);
             AudioManager.ins.Budzik();

@@ -85,7 +85,7 @@ public class PanelGry : MonoBehaviour
             }
         }
 
-        PodpOdpZla[] btnOdpZla = GetComponentsInChildren<PodpOdpZla>();
+        PodpOdpZla[] btnOdpZla = GetComponentsInChildren<PodpOdpZla>(true);
         if (btnOdpZla.Length > 0)
         {
             foreach (PodpOdpZla obj in btnOdpZla)

@@ -63,7 +63,7 @@ public class UnityAdsManager : MonoBehaviour {
 
     public void UkryjMalyBaner() { Advertisement.Banner.Hide(false); }
 
-    public void UsunMalyBaner() { Advertisement.Banner.Hide(false); }
+    public void UsunMalyBaner() { Advertisement.Banner.Hide(true); }
     //-------------------------------------------------------------------
     #endregion
     // #################################################################

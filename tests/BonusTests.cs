@@ -96,10 +96,15 @@ namespace Tests
             gra.Run("wait 2.2");
             Assert.Same(PanelBonus.ins.spriteKciukDol, A.pytajniki[2].sprite);
 
-            gra.Run("wait 16");
+            for (int i = 0; i < 100 && !(A.tekstBonusOdliczanie.gameObject.activeSelf && A.tekstBonusOdliczanie.text == "1"); i++) gra.Run("wait 0.1");
+            gra.Run(Krok(3), "wait 2.1");
+            Assert.Same(PanelBonus.ins.spriteKciukGora, A.pytajniki[3].sprite);
+            Assert.Same(PanelBonus.ins.spritePytajnik, A.pytajniki[4].sprite);
+
+            gra.Run("wait 8");
             Assert.True(PanelBonus.ins.panelKoniec.activeSelf);
             gra.Run("wait 1.6");
-            Assert.Equal("20%", PanelBonus.ins.tekstProcenty.text);
+            Assert.Equal("40%", PanelBonus.ins.tekstProcenty.text);
             gra.Run("wait 1.5");
             Assert.False(A.panelBonus.activeSelf);
             Assert.False(A.panelPrezent.activeSelf);
@@ -153,6 +158,9 @@ namespace Tests
             Assert.Contains("interstitial: shown", Pelnoekranowa(6));
             Assert.Contains("interstitial: loading", Pelnoekranowa(7));
             Assert.Contains("interstitial: shown", Pelnoekranowa(9));
+
+            Assert.DoesNotContain("rewarded ad: loading", gra.Wywolaj(() => AdMobManagaer.ins.HandleOnAdFailedToLoad(null, new GoogleMobileAds.Api.AdFailedToLoadEventArgs())));
+            Assert.Contains("rewarded ad: loading", gra.Run("wait 30"));
         }
 
         [Fact]

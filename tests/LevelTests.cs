@@ -178,6 +178,10 @@ namespace Tests
             gra.Run("wait 1.5");
             Assert.False(oko.gameObject);
             Assert.True(G.moznaZaznaczac);
+
+            gra.Run(Enumerable.Range(1, 4).Select(i => Gra.Trafienie(2, i)).ToArray());
+            Assert.DoesNotContain("clipFlet", gra.Run("tap btnPodpowiedz", "wait 1"));
+            Assert.Equal(40, G.punkty);
         }
 
         [Fact]

@@ -12,7 +12,7 @@ namespace Tests
         static int Count(string text, string part) => text.Split(part).Length - 1;
 
         [Fact]
-        public void SettingsSwitchesSaveAndApply_SfxOffSilencesGuardedEffectsButNotFanfareOrClick()
+        public void SettingsSwitchesSaveAndApply_SfxOffSilencesEveryEffect()
         {
             using var gra = new Gra(Gra.Postep(1));
             gra.Run("tap btnUstawienia");
@@ -29,9 +29,7 @@ namespace Tests
             Assert.DoesNotContain("clipNo", level);
             Assert.DoesNotContain("vibrate", level);
             Assert.Contains("PlayerPrefs: ustZycia = 4", level);
-            string unguarded = gra.Wywolaj(() => { AudioManager.ins.Fanfary(); AudioManager.ins.Klikniecie(); });
-            Assert.Contains("play clipFanfary", unguarded);
-            Assert.Contains("play clipClick", unguarded);
+            Assert.DoesNotContain("play", gra.Wywolaj(() => { AudioManager.ins.Fanfary(); AudioManager.ins.Klikniecie(); }));
 
             Assert.Equal(1, Count(gra.Run("tap przelacznikSfx"), "play clipClick"));
             Assert.Equal(1, Count(gra.Run("wait 1.1", "tap przelacznikWibracje"), "vibrate"));
@@ -64,6 +62,8 @@ namespace Tests
             Assert.Equal(A.tekstTytulGry.text, A.tekstFtd.text);
             Assert.Same(language.fontTytulRU, A.tekstTytulGry.font);
             Assert.Same(language.fontTekstRU, A.tekstMuzyka.font);
+            Assert.Same(language.fontTytulRU, A.tekstBonusLevel.font);
+            Assert.All(new[] { A.tekstZobaczReklame, A.tekstGdzieOnJest, A.tekstKrokCzesc, A.tekstKrokZnajdz }, t => Assert.Same(language.fontTekstRU, t.font));
             Assert.Same(language.spriteShareRU, A.btnShareGlowny.GetComponent<UnityEngine.UI.Image>().sprite);
             Assert.Same(language.spriteShareRU, A.btnSharePrzegrana.GetComponent<UnityEngine.UI.Image>().sprite);
             Assert.Contains("Найди", ShareManager.ins.tytulWiadomosci);
