@@ -213,7 +213,7 @@ namespace Tests
         public void PauseStopsTheTimerAndResumesFromTheSameTime_NoPauseDuringAFilm_ALaterLevelStillCountsItsTime()
         {
             using var gra = new Gra(Gra.Postep(3));
-            gra.Run("tap tekstNowaGra", "tap poziom002", "wait 2", "tap btnPauza");
+            gra.Run("tap tekstNowaGra", "tap poziom002", "wait 31", "tap btnPauza");
             Assert.True(A.panelPauza.activeSelf);
             float czas = G.czasGry;
             gra.Run("wait 5");
