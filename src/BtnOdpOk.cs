@@ -28,9 +28,10 @@ public class BtnOdpOk : MonoBehaviour
 
         if (odpBonus)
         {
-            // Stops the countdown loop so it exits without reaching zero and the timeout path
-            // never runs.
+            // Stops the countdown loop so the timeout path never runs, and the picture takes no
+            // wrong tap while the find is pending.
             PanelBonus.ins.odliczaj = false;
+            PanelBonus.ins.btnObraz.interactable = false;
 
             AudioManager.ins.Sygnal1();
             float czekaj = AudioManager.ins.clipSygnal1.length;

@@ -72,6 +72,7 @@ namespace Tests
             Assert.Contains("play clipTikTak", gra.Run("wait 1"));
             Assert.Equal("4", A.tekstBonusOdliczanie.text);
             Assert.Contains("play clipSygnal1", gra.Run(Krok(0)));
+            Assert.DoesNotContain("clipNo", gra.Run("tap 100 700"));
             gra.Run("wait 1.1");
             Assert.Same(PanelBonus.ins.spriteKciukGora, A.pytajniki[0].sprite);
             gra.Run("wait 1");
