@@ -628,7 +628,7 @@ public class GameController : MonoBehaviour {
         // Nastepnie pobierz nr kolejnego poziomu ktorego sprobuje ukonczyc gracz
         if (poziom < poziomy.Length) {
             LevelButton poziomAktualny = poziomy[poziom];
-            Button voidAwansu = poziomAktualny.GetComponentInChildren<Button>();
+            Button przyciskAwansu = poziomAktualny.GetComponentInChildren<Button>();
 
 
             // Starting level 21, 41, 61 or 81 increases the "poziom" integer on the first Animator
@@ -642,7 +642,7 @@ public class GameController : MonoBehaviour {
             }
 
             // Wykonaj procedure przejscia do kolejnego poziomu
-            voidAwansu.onClick.Invoke();
+            przyciskAwansu.onClick.Invoke();
         // Jezeli ostatni poziom byl ukonczony, pokaz panel zakonczenia
         } else {
             GameArchitecture.ins.panelGry.SetActive(false);

@@ -59,14 +59,14 @@ public class LevelButton : MonoBehaviour
     /// </summary>
     public bool AktywujPoziom()
     {
-        bool alwaysTrue = false;
+        bool poprzedniZaliczony = false;
 
         if (poziom > 1)
         {
-            alwaysTrue = LevelsManager.ins.poziomy[poziom-2].zaliczony;
+            poprzedniZaliczony = LevelsManager.ins.poziomy[poziom-2].zaliczony;
         }
 
-        if (poziom == 1 || alwaysTrue)
+        if (poziom == 1 || poprzedniZaliczony)
         {
             przycisk.interactable = true;
             nrPoziomu.color = Color.white;
@@ -179,24 +179,24 @@ public class LevelButton : MonoBehaviour
         // linked to the other as its twin.
         for (int i = 0; i < 5; i++)
         {
-            GameObject odpHorw = Instantiate(GameArchitecture.ins.odpOk);
-            GameObject odpDoln = Instantiate(GameArchitecture.ins.odpOk);
+            GameObject odpGorna = Instantiate(GameArchitecture.ins.odpOk);
+            GameObject odpDolna = Instantiate(GameArchitecture.ins.odpOk);
 
-            RectTransform odpHorwSkala = odpHorw.GetComponent<RectTransform>();
-            RectTransform odpDolnSkala = odpDoln.GetComponent<RectTransform>();
-            odpHorwSkala.sizeDelta = GameController.ins.WymiarWskali(0.087f);
-            odpDolnSkala.sizeDelta = GameController.ins.WymiarWskali(0.087f);
+            RectTransform odpGornaSkala = odpGorna.GetComponent<RectTransform>();
+            RectTransform odpDolnaSkala = odpDolna.GetComponent<RectTransform>();
+            odpGornaSkala.sizeDelta = GameController.ins.WymiarWskali(0.087f);
+            odpDolnaSkala.sizeDelta = GameController.ins.WymiarWskali(0.087f);
 
-            odpHorw.transform.SetParent(obrazGorny.transform);
-            odpHorw.transform.localPosition = wektoryOdpowiedzi[i];
-            odpDoln.transform.SetParent(obrazDolny.transform);
-            odpDoln.transform.localPosition = wektoryOdpowiedzi[i];
+            odpGorna.transform.SetParent(obrazGorny.transform);
+            odpGorna.transform.localPosition = wektoryOdpowiedzi[i];
+            odpDolna.transform.SetParent(obrazDolny.transform);
+            odpDolna.transform.localPosition = wektoryOdpowiedzi[i];
 
-            BtnOdpOk btnHorw = odpHorw.GetComponent<BtnOdpOk>();
-            BtnOdpOk btnDoln = odpDoln.GetComponent<BtnOdpOk>();
+            BtnOdpOk btnGorny = odpGorna.GetComponent<BtnOdpOk>();
+            BtnOdpOk btnDolny = odpDolna.GetComponent<BtnOdpOk>();
 
-            btnHorw.blizniak = btnDoln;
-            btnDoln.blizniak = btnHorw;
+            btnGorny.blizniak = btnDolny;
+            btnDolny.blizniak = btnGorny;
         }
 
         GameController.ins.Zycie(1);

@@ -81,10 +81,10 @@ public class LevelsManager : MonoBehaviour
     public int ObliczPunkty()
     {
         // Sums every child LevelButton, including inactive ones, because of the true argument.
-        LevelButton[] pozimoy = GetComponentsInChildren<LevelButton>(true);
+        LevelButton[] przyciski = GetComponentsInChildren<LevelButton>(true);
 
         int punkty = 0;
-        foreach (LevelButton poziom in pozimoy)
+        foreach (LevelButton poziom in przyciski)
         {
             punkty += poziom.punkty;
         }

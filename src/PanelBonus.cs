@@ -114,15 +114,14 @@ public class PanelBonus : MonoBehaviour
             PrzygotujZestaw(nrZestawu);
             grajAnimacje = true;
 
-            // The five shown flags are saved as 0/1; the -1 arguments appear to mean values left
-            // unchanged.
-            int a = System.Convert.ToInt16(GameController.ins.prezent1wysw);
-            int b = System.Convert.ToInt16(GameController.ins.prezent2wysw);
-            int c = System.Convert.ToInt16(GameController.ins.prezent3wysw);
-            int d = System.Convert.ToInt16(GameController.ins.prezent4wysw);
-            int e = System.Convert.ToInt16(GameController.ins.prezent5wysw);
+            // The five shown flags are saved as 0/1; each -1 argument leaves that value unchanged.
+            int bonus1wys = System.Convert.ToInt16(GameController.ins.prezent1wysw);
+            int bonus2wys = System.Convert.ToInt16(GameController.ins.prezent2wysw);
+            int bonus3wys = System.Convert.ToInt16(GameController.ins.prezent3wysw);
+            int bonus4wys = System.Convert.ToInt16(GameController.ins.prezent4wysw);
+            int bonus5wys = System.Convert.ToInt16(GameController.ins.prezent5wysw);
 
-            GameController.ins.UstawieniaGry(1, -1, -1, -1, -1, -1, a, b, c, d, e, -1, null);
+            GameController.ins.UstawieniaGry(1, -1, -1, -1, -1, -1, bonus1wys, bonus2wys, bonus3wys, bonus4wys, bonus5wys, -1, null);
         }
 
     }

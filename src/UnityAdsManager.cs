@@ -192,23 +192,23 @@ public class UnityAdsManager : MonoBehaviour {
         if (wyswietlajTenRodzajReklamy) {
             int poziom = GameController.ins.aktywnyPoziom.poziom;
 
-            bool czySzukajDoLadowania = (poziom % interval == 0);
-            bool reklamaLadowana = poziom == poziomLadowania;
+            bool czasNaReklame = (poziom % interval == 0);
+            bool poziomLadowaniaReklamy = poziom == poziomLadowania;
 
-            if (czySzukajDoLadowania) {
+            if (czasNaReklame) {
                 // The level after a shown ad (e.g. 4 after 3) becomes the load level and always
                 // re-checks readiness.
                 poziomLadowania = poziom + 1;
                 ins.PokazReklamePelnoekranowa();
 
-            } else if (!reklamaLadowana && !czySzukajDoLadowania) {
+            } else if (!poziomLadowaniaReklamy && !czasNaReklame) {
                 // On other levels, readiness is re-checked only while no ad is known to be ready.
                 if (!reklamaPelnoekranowaGotowa) {
                     SprawdzGotowoscReklamy((int)Rekl.pelnoekranowa);
                 }
             }
 
-            if (reklamaLadowana) { SprawdzGotowoscReklamy((int)Rekl.pelnoekranowa); }
+            if (poziomLadowaniaReklamy) { SprawdzGotowoscReklamy((int)Rekl.pelnoekranowa); }
         }
         else { Debug.Log("Ten typ reklamy nie jest aktywny"); }
 

@@ -60,14 +60,14 @@ public class ZoomManager : MonoBehaviour {
             Vector2 pozycja1p = dotyk1p.position - dotyk1p.deltaPosition;
             Vector2 pozycja2p = dotyk2p.position - dotyk2p.deltaPosition;
 
-            float ollPrzedZmiana = (pozycja1p - pozycja2p).magnitude;
-            float ollPoZmianie = (dotyk1p.position - dotyk2p.position).magnitude;
+            float odlPrzedZmiana = (pozycja1p - pozycja2p).magnitude;
+            float odlPoZmianie = (dotyk1p.position - dotyk2p.position).magnitude;
             float wspZmian = 0f;
 
             // Only the direction of change counts, not its size. Each frame moves the slider by
             // ±0.1×predkoscSkalowania, e.g. ±0.03 at the default 0.3. An unchanged spread leaves
             // it as is.
-            float difDlugosci = ollPoZmianie - ollPrzedZmiana;
+            float difDlugosci = odlPoZmianie - odlPrzedZmiana;
             if (difDlugosci > 0) { wspZmian = 0.1f * predkoscSkalowania; }
             else if (difDlugosci < 0) { wspZmian = -0.1f * predkoscSkalowania; }
 
