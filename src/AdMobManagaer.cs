@@ -49,7 +49,7 @@ public class AdMobManagaer : MonoBehaviour
         LadujReklameZnagroda();
         // Listeners are added after the first load call, because reklamaZnagroda is set inside
         // LadujReklameZnagroda; adding them before it would fail on null.
-        ZdarzeniaReklamyZnagorda(true);
+        ZdarzeniaReklamyZnagroda(true);
 
         LadujInstancjeMalegoBanera();
     }
@@ -74,7 +74,7 @@ public class AdMobManagaer : MonoBehaviour
         MobileAds.Initialize(idAplikacji);
     }
 
-    void ZdarzeniaReklamyZnagorda(bool aktywujNasluch)
+    void ZdarzeniaReklamyZnagroda(bool aktywujNasluch)
     {
         if (aktywujNasluch)
         {
@@ -195,7 +195,7 @@ public class AdMobManagaer : MonoBehaviour
         WczytajReklamePelnoekranowa();
     }
 
-    public void PokazReklameZnaroda()
+    public void PokazReklameZnagroda()
     {
         if (reklamaZnagroda.IsLoaded())
         {

@@ -588,7 +588,7 @@ public class GameController : MonoBehaviour {
             } else {
                 GameArchitecture.ins.panelGry.SetActive(false);
             GameArchitecture.ins.panelWygrana.SetActive(true);
-                PanelWygrana.ins.PodusumujPoziom(punkty, procentyZyc, procentCzasu, procentyPodpowiedzi);
+                PanelWygrana.ins.PodsumujPoziom(punkty, procentyZyc, procentCzasu, procentyPodpowiedzi);
             }
         // Po niepowodzeniu
         } else {

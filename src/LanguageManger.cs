@@ -67,7 +67,7 @@ public class LanguageManger : MonoBehaviour
         WypelnijCiekawostkiPL();
         WypelnijCiekawostkiRU();
 		WypelnijCiekawostkiEN();
-		WypelnijciekawostkiGER();
+		WypelnijCiekawostkiGER();
 		WypelnijCiekawostkiESP();
 	}
 
@@ -586,7 +586,7 @@ public class LanguageManger : MonoBehaviour
     /// German facts, index-aligned with the other arrays. Entry 14 writes the long word without
     /// spaces, so TMP can break it only where the label's wrapping allows.
     /// </summary>
-    private void WypelnijciekawostkiGER() {
+    private void WypelnijCiekawostkiGER() {
         ciekawostkiGER[0] = "Das grösste Gebäude der Welt ist derzeit das BURJ KHALIFA. Das Gipfel erreicht 828 Meter. Diese Gebäude ist 2,5 mal so groß wie der Eiffelturm.";
         ciekawostkiGER[1] = "In einem Vakuum ist Lichtgeschwindigkeit etwa 299 000 km / s (186.282 mph / s). In einer Sekunde könnte man die Erde 7,5-mal umrunden!";
         ciekawostkiGER[2] = "Der größte jemals gemessene Mensch war 272 cm (8,11 ft.) gross. Die durchschnittliche Körpergröße eines Mannes beträgt in Europa etwa 180 cm (5,91 ft.).";

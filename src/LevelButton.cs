@@ -157,7 +157,7 @@ public class LevelButton : MonoBehaviour
             // again.
             Odtwarzacz.ins.odtwarzacz.clip = null;
             Odtwarzacz.ins.odtwarzacz.clip = filmPoziomu;
-            StartCoroutine(Odtwarzacz.ins.PrzygotujFillm());
+            StartCoroutine(Odtwarzacz.ins.PrzygotujFilm());
         }
 
         obrazDolny.color = new Color(1, 1, 1, 1);

@@ -46,9 +46,9 @@ public class ManagerReklamy : MonoBehaviour {
     private void Start() {
         // Runs in Start because both provider managers set their own ins in Awake, and in a loaded
         // scene every Awake runs before any Start.
-        UstawRekalmy(); }
+        UstawReklamy(); }
 
-    private void UstawRekalmy() {
+    private void UstawReklamy() {
 
         // Both providers get the flag, whichever one is initialized. Unity Ads turns it into test
         // mode, so it must be set before InicjujUnityAds runs.
@@ -86,7 +86,7 @@ public class ManagerReklamy : MonoBehaviour {
         if (wyswietlajFilmZnagroda) { 
         switch (Operator.ToString()) {
             case "googleAds":
-                AdMobManagaer.ins.PokazReklameZnaroda(); break;
+                AdMobManagaer.ins.PokazReklameZnagroda(); break;
 
             case "unityAds":
                 UnityAdsManager.ins.PokazReklameZnagroda(); break;

@@ -48,13 +48,13 @@ public class Odtwarzacz : MonoBehaviour {
 
         GameArchitecture.ins.panelGry.SetActive(false);
         GameArchitecture.ins.panelWygrana.SetActive(true);
-        PanelWygrana.ins.PodusumujPoziom(punkty, procentZyc, procentCzasu, procentPodpowiedzi);
+        PanelWygrana.ins.PodsumujPoziom(punkty, procentZyc, procentCzasu, procentPodpowiedzi);
 
         odtwarzacz.loopPointReached -= FilmZakonczony;
     }
 
 
-    public IEnumerator PrzygotujFillm() {
+    public IEnumerator PrzygotujFilm() {
 
         VideoClip filmPoziomu = GameController.ins.aktywnyPoziom.filmPoziomu;
         // The clip is assigned only when it changes, to avoid reloading the same video.

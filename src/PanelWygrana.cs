@@ -22,7 +22,7 @@ public class PanelWygrana : MonoBehaviour
     /// </summary>
     private void OnEnable()
     {
-        PrzelacznikPokazCiekwawostki();
+        PrzelacznikPokazCiekawostki();
         ManagerReklamy.ins.ZarzadzajReklamaPelnoekranowa();
         GameController.ins.SprawdzCzyWyswPrezent();
         AdMobManagaer.ins.UkryjMalyBaner();
@@ -47,7 +47,7 @@ public class PanelWygrana : MonoBehaviour
     }
 
 
-    public bool PodusumujPoziom(int punkty, int procentZyc, int procentCzasu, int procentPodpowiedz)
+    public bool PodsumujPoziom(int punkty, int procentZyc, int procentCzasu, int procentPodpowiedz)
     {
         string zyciaProcenty = procentZyc + "%";
         string czasProcenty = procentCzasu + "%";
@@ -57,7 +57,7 @@ public class PanelWygrana : MonoBehaviour
         GameArchitecture.ins.czasProcentyTekst.text = czasProcenty;
         GameArchitecture.ins.podpoweidziProcentyTekst.text = podpowiedziProcenty;
 
-        StartCoroutine(WyswietajDane());
+        StartCoroutine(WyswietlajDane());
 
         return true;
     }
@@ -65,7 +65,7 @@ public class PanelWygrana : MonoBehaviour
     /// <summary>
     /// Shows the three percentages one after another with sounds, then the rating panel.
     /// </summary>
-    private System.Collections.IEnumerator WyswietajDane()
+    private System.Collections.IEnumerator WyswietlajDane()
     {
         GameObject zycia = GameArchitecture.ins.zyciaProcentyTekst.gameObject;
         GameObject czas = GameArchitecture.ins.czasProcentyTekst.gameObject;
@@ -98,7 +98,7 @@ public class PanelWygrana : MonoBehaviour
         }
     }
 
-    private void PrzelacznikPokazCiekwawostki()
+    private void PrzelacznikPokazCiekawostki()
     {
         int level = GameController.ins.aktywnyPoziom.poziom;
 
