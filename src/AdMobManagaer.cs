@@ -204,9 +204,6 @@ public class AdMobManagaer : MonoBehaviour
             PanelBonus.ins.czekajNaNagrode = true;
             reklamaZnagroda.Show();
         }
-        else
-        {
-        }
     }
 
     public void LadujReklameZnagroda()

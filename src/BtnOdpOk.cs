@@ -48,8 +48,7 @@ public class BtnOdpOk : MonoBehaviour
             blizniakButton.interactable = false;
 
             odgadniety = true;
-            BtnOdpOk blizniakScript = blizniakButton.GetComponent<BtnOdpOk>();
-            blizniakScript.odgadniety = true;
+            blizniak.odgadniety = true;
 
             AudioManager.ins.OdpDobra();
 

@@ -112,8 +112,7 @@ public class GameController : MonoBehaviour {
         GameArchitecture.ins.panelUstawienia.SetActive(false);
         GameArchitecture.ins.panelZakoczenie.SetActive(false);
         // Stored values are 0 or 1, so any non-zero value counts as music on.
-        var muzykaBool = Convert.ToBoolean(ustMuzyka);
-        AudioManager.ins.MuzykaWtle(muzykaBool);
+        AudioManager.ins.MuzykaWtle(Convert.ToBoolean(ustMuzyka));
         PrzyciskiShare();
     }
 
@@ -284,8 +283,7 @@ public class GameController : MonoBehaviour {
     public void PozycjaDotkniecia0() {
         // This reads touch 0 without checking touchCount, so it must only be called while a touch
         // is active.
-        Vector2 pozDot0 = Input.GetTouch(0).position;
-        pozDotkniecia0 = pozDot0;
+        pozDotkniecia0 = Input.GetTouch(0).position;
     }
 
 //// Blad wskazania odpowiedzi ////
@@ -317,9 +315,8 @@ public class GameController : MonoBehaviour {
             // still has time left; otherwise nothing is created, but the sound, the vibration and
             // the lock below still happen.
             if(nrPanelu == 2) {
-                int czasMigania = PanelBonus.ins.czasPozostaly;
-                if (czasMigania > 0) {
-                    blad3 = Instantiate(odpBlad) as GameObject;
+                if (PanelBonus.ins.czasPozostaly > 0) {
+                    blad3 = Instantiate(odpBlad);
                     RectTransform blad3RectTr = blad3.GetComponent<RectTransform>();
                     blad3RectTr.sizeDelta = WymiarWskali(0.087f);
                     // Zoom is reset after the mark is added to the bonus panel, and the bonus
@@ -331,8 +328,8 @@ public class GameController : MonoBehaviour {
             } else {
                 // Wrong taps on the game image create two marks, one for the upper picture and one
                 // for the lower, so the player sees the spot on both.
-                blad1 = Instantiate(odpBlad) as GameObject;
-                blad2 = Instantiate(odpBlad) as GameObject;
+                blad1 = Instantiate(odpBlad);
+                blad2 = Instantiate(odpBlad);
                 RectTransform blad1RectTr = blad1.GetComponent<RectTransform>();
                 blad1RectTr.sizeDelta = WymiarWskali(0.087f);
                 RectTransform blad2RectTr = blad2.GetComponent<RectTransform>();
@@ -364,7 +361,7 @@ public class GameController : MonoBehaviour {
             if (nrPanelu != 2) {
                 blad2.transform.SetParent(panel.transform);
                 blad1.transform.SetParent(panel.transform);
-                int aktualneZycie = Zycie(0);
+                Zycie(0);
             }
             // Input stays locked until UsunBledy sees the end animation state and destroys the
             // marks.
@@ -701,8 +698,8 @@ public class GameController : MonoBehaviour {
                 Vector2 pozycjaPodpowiedzi = obszarPodpowiedzi.transform.localPosition;
 
                 // Stworz dwie podpowiedzi na obu panelach
-                okoGorne = Instantiate(GameArchitecture.ins.okoPodpowiedzi) as GameObject;
-                okoDolne = Instantiate(GameArchitecture.ins.okoPodpowiedzi) as GameObject;
+                okoGorne = Instantiate(GameArchitecture.ins.okoPodpowiedzi);
+                okoDolne = Instantiate(GameArchitecture.ins.okoPodpowiedzi);
                 RectTransform okoGorneRectTr = okoGorne.GetComponent<RectTransform>();
                 okoGorneRectTr.sizeDelta = WymiarWskali(0.087f);
                 RectTransform okoDolneRectTr = okoDolne.GetComponent<RectTransform>();
@@ -896,8 +893,7 @@ public class GameController : MonoBehaviour {
                     GameArchitecture.ins.panelKasowaniaDanych.SetActive(false);
                 }
             } else {
-                int czas = PanelBonus.ins.czasPozostaly;
-                PanelBonus.ins.ZacznijOdliczac(czas);
+                PanelBonus.ins.ZacznijOdliczac(pozostalyCzas);
                 panel.SetActive(false);
                 GameArchitecture.ins.panelKasowaniaDanych.SetActive(true);
             }

@@ -60,13 +60,13 @@ public class ManagerReklamy : MonoBehaviour {
         switch (Operator.ToString()) {
             case "googleAds":
                 AdMobManagaer.ins.InicjujGoogleAdMob();
-                if (wyswietlajBaner) { UmiescBanerNaGorze(true); }; break;
+                if (wyswietlajBaner) { UmiescBanerNaGorze(true); } break;
 
             case "unityAds":
                 UnityAdsManager.ins.InicjujUnityAds();
                 // With Unity Ads the banner is moved to the bottom and the game area to the top.
                 // AdMob passes true instead.
-                if (wyswietlajBaner) { UmiescBanerNaGorze(false); }; break;
+                if (wyswietlajBaner) { UmiescBanerNaGorze(false); } break;
         }
     }
 
@@ -127,7 +127,6 @@ public class ManagerReklamy : MonoBehaviour {
         RectTransform rektGry = GameArchitecture.ins.transformElementowGry;
 
         Vector2 offReklam = rektReklamy.offsetMax;     Debug.Log(offReklam);
-        Vector2 offUGzry = rektGry.offsetMax;
 
         if (naGorze)  {
 

@@ -362,7 +362,7 @@ public class PanelBonus : MonoBehaviour
         else
         {
             tekstProcenty.color = Color.red;
-            tekstProcenty.text = 0 + "%";
+            tekstProcenty.text = "0%";
             AudioManager.ins.Smiech();
             float czekaj = AudioManager.ins.clipSmiech.length;
             yield return new WaitForSeconds(czekaj);

@@ -41,8 +41,7 @@ public class PanelWygrana : MonoBehaviour
         GameController.ins.pokazujCzyWiesz = pokaz;
 
         // Stored as 0 or 1 under "pokazCzyWiesz".
-        int setValue = System.Convert.ToInt16(pokaz);
-        PlayerPrefs.SetInt("pokazCzyWiesz", setValue);
+        PlayerPrefs.SetInt("pokazCzyWiesz", System.Convert.ToInt16(pokaz));
         PlayerPrefs.Save();
     }
 
@@ -79,11 +78,11 @@ public class PanelWygrana : MonoBehaviour
             zycia.SetActive(true);
 
             yield return new WaitForSeconds(0.3f);
-            AudioManager.ins.Pyk(); ;
+            AudioManager.ins.Pyk();
             czas.SetActive(true);
 
             yield return new WaitForSeconds(0.3f);
-            AudioManager.ins.Pyk(); ;
+            AudioManager.ins.Pyk();
             podpowiedzi.SetActive(true);
 
             yield return new WaitForSeconds(0.5f);

@@ -220,7 +220,7 @@ public class UnityAdsManager : MonoBehaviour {
     /// </summary>
     public void PokazReklameZnagroda() { if(filmZnagrodaGotowy) {
                 PanelBonus.ins.czekajNaNagrode = true;
-                PokazFilmZnagroda(); } else { }  }
+                PokazFilmZnagroda(); } }
 
 
     /// <summary>
