@@ -117,7 +117,7 @@ public class ManagerReklamy : MonoBehaviour {
                 AdMobManagaer.ins.LadujReklameZnagroda(); break;
                     
             case "unityAds":
-                UnityAdsManager.ins.SprawdzGotowoscReklamy(2); break;
+                UnityAdsManager.ins.SprawdzGotowoscReklamy((int)Rekl.zaNagrode); break;
         }
 
     }

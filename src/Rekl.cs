@@ -1,4 +1,4 @@
 /// <summary>
-/// Ad types used by UnityAdsManager: 0 banner, 1 full-screen, 2 rewarded.
+/// Unity Ads types, as UnityAdsManager and ManagerReklamy pass them: 0 banner, 1 full-screen, 2 rewarded.
 /// </summary>
 public enum Rekl { baner, pelnoekranowa, zaNagrode }

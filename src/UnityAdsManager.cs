@@ -55,11 +55,11 @@ public class UnityAdsManager : MonoBehaviour {
     // WYŚWIETLANIE REKLAM ###################################################
     #region WYŚWIETLANIE REKLAM
     //-----------------------------------------------------------------------
-    public void PokazReklamePelnoekranowa() { StartCoroutine(WyswietlReklame(1)); }
+    public void PokazReklamePelnoekranowa() { StartCoroutine(WyswietlReklame((int)Rekl.pelnoekranowa)); }
 
-    public void PokazFilmZnagroda() { StartCoroutine(WyswietlReklame(2)); }
+    public void PokazFilmZnagroda() { StartCoroutine(WyswietlReklame((int)Rekl.zaNagrode)); }
 
-    public void PokazMalyBaner() { StartCoroutine(WyswietlReklame(0)); }
+    public void PokazMalyBaner() { StartCoroutine(WyswietlReklame((int)Rekl.baner)); }
 
     public void UkryjMalyBaner() { Advertisement.Banner.Hide(false); }
 
