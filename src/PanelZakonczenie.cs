@@ -8,11 +8,6 @@ using UnityEngine;
 /// </summary>
 public class PanelZakonczenie : MonoBehaviour
 {
-    public PanelZakonczenie()
-    {
-
-    }
-
     void OnEnable()
     {
         AudioManager.ins.Fanfary();
